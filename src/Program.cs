@@ -29,8 +29,8 @@ namespace makemonolith
                 string mapFile = File.ReadAllText("map.js");
 
                 // Replace matches exact text, so a tag that differs in spacing or attributes is
-                // left as is, with no error. The stylesheet tag only matches with a trailing tab.
-                baseFile = baseFile.Replace("<link rel=\"stylesheet\" href=\"calcsheet.css\" />\t", "<style>" + cssFile + "</style>");
+                // left as is, with no error.
+                baseFile = baseFile.Replace("<link rel=\"stylesheet\" href=\"calcsheet.css\" />", "<style>" + cssFile + "</style>");
                 baseFile = baseFile.Replace("<script src=\"fgclient.js\"></script>", "<script>" + fgclientFile + "</script>");
                 // Whatever file is passed as the second argument takes the place of the
                 // inita320.js tag.

@@ -1,0 +1,1 @@
+// Stand-in for the page's script importrte.js.

@@ -1,0 +1,1 @@
+// Stand-in for the page's script inita320.js.

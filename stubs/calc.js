@@ -1,1 +1,1 @@
-// Stand-in for the page's script calc.js.
+// Stand-in for the page's calc.js.

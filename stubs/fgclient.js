@@ -1,1 +1,1 @@
-// Stand-in for the page's script fgclient.js.
+// Stand-in for the page's fgclient.js.

@@ -1,1 +1,1 @@
-// Stand-in for the page's script getmetar.js.
+// Stand-in for the page's getmetar.js.

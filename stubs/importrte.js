@@ -1,1 +1,1 @@
-// Stand-in for the page's script importrte.js.
+// Stand-in for the page's importrte.js.

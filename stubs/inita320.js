@@ -1,1 +1,1 @@
-// Stand-in for the page's script inita320.js.
+// Stand-in for the page's inita320.js.

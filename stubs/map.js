@@ -1,1 +1,1 @@
-// Stand-in for the page's script map.js.
+// Stand-in for the page's map.js.

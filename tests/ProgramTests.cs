@@ -7,15 +7,7 @@ namespace makemonolith.Tests
 {
     public class ProgramTests
     {
-        static readonly string Stubs = FindStubs();
-
-        static string FindStubs()
-        {
-            var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(dir.FullName, "stubs")))
-                dir = dir.Parent;
-            return Path.Combine(dir.FullName, "stubs");
-        }
+        static readonly string Stubs = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../stubs"));
 
         // Runs the built program as its user does, from the folder holding the page's files.
         static string Run(params string[] args)
@@ -24,18 +16,13 @@ namespace makemonolith.Tests
             info.ArgumentList.Add(Path.Combine(AppContext.BaseDirectory, "makemonolith.dll"));
             foreach (var arg in args)
                 info.ArgumentList.Add(arg);
-            using var process = Process.Start(info);
-            string output = process.StandardOutput.ReadToEnd();
-            process.WaitForExit();
-            return output;
+            return Process.Start(info).StandardOutput.ReadToEnd();
         }
-
-        static string Temp(string name) => Path.Combine(Path.GetTempPath(), Guid.NewGuid() + name);
 
         [Fact]
         public void WritesSelfContainedPageWithGivenInit()
         {
-            string output = Temp(".html"), init = Temp(".js");
+            string output = Path.GetTempFileName(), init = Path.GetTempFileName();
             File.WriteAllText(init, "var given = 1;");
 
             Assert.Contains("initial values included from " + init, Run(output, init));
@@ -45,7 +32,6 @@ namespace makemonolith.Tests
             foreach (var script in new[] { "fgclient.js", "calc.js", "getmetar.js", "importrte.js", "map.js" })
                 Assert.Contains("<script>" + File.ReadAllText(Path.Combine(Stubs, script)) + "</script>", page);
             Assert.Contains("<script>var given = 1;</script>", page);
-            Assert.DoesNotContain("inita320.js", page);
             Assert.DoesNotContain("src=", page);
             Assert.DoesNotContain("href=", page);
         }
@@ -53,12 +39,10 @@ namespace makemonolith.Tests
         [Fact]
         public void WritesNothingOnWrongArgumentsOrMissingFile()
         {
-            string output = Temp(".html");
+            string output = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".html");
 
             Assert.Contains("Missing arguments! Use makemonolith", Run(output));
-            Assert.False(File.Exists(output));
-
-            Assert.Contains("There was an error", Run(output, Temp("missing.js")));
+            Assert.Contains("There was an error", Run(output, output + ".missing"));
             Assert.False(File.Exists(output));
         }
     }

@@ -8,7 +8,7 @@ namespace makemonolith
         static void Main(string[] args)
         {
             // Expects exactly two arguments, output path then init file.
-            if (!(args.Length == 2))
+            if (args.Length != 2)
             {
                 Console.WriteLine("Missing arguments! Use makemonolith [output filename] [init filename]");
                 return;
